@@ -357,6 +357,46 @@ namespace StudentManagement.Win.Lessons
         }
 
         /// <summary>
+        /// Fills the focused suggestion with the student picked in its row; the lookup's value is
+        /// the student's base_id. A cleared or unknown value changes nothing.
+        /// </summary>
+        private void StudentLookupEdit_EditValueChanged(object sender, EventArgs e)
+        {
+            var lesson = gridViewLessonSuggestion.GetFocusedRow() as LessonSuggestionModel;
+            if (lesson == null || (sender as BaseEdit)?.EditValue is not Guid studentBaseId)
+                return;
+
+            var student = studentList.FirstOrDefault(s => s.base_id == studentBaseId);
+            if (student == null)
+                return;
+
+            lesson.student_id = student.base_id;
+            lesson.name = $"{student.name} {student.surname}";
+            lesson.student_group = student.parameters?.group_code;
+            gridViewLessonSuggestion.RefreshRow(gridViewLessonSuggestion.FocusedRowHandle);
+        }
+
+        /// <summary>
+        /// Fills the focused suggestion with the teacher picked in its row, so the row takes its
+        /// student colour and is saved with that teacher.
+        /// </summary>
+        private void TeacherLookupEdit_EditValueChanged(object sender, EventArgs e)
+        {
+            var lesson = gridViewLessonSuggestion.GetFocusedRow() as LessonSuggestionModel;
+            if (lesson == null || (sender as BaseEdit)?.EditValue is not Guid teacherBaseId)
+                return;
+
+            var teacher = teacherList.FirstOrDefault(t => t.base_id == teacherBaseId);
+            if (teacher == null)
+                return;
+
+            lesson.teacher_id = teacher.base_id;
+            lesson.teacher_name = $"{teacher.name} {teacher.surname}";
+            lesson.teacher_branch = teacher.branch;
+            gridViewLessonSuggestion.RefreshRow(gridViewLessonSuggestion.FocusedRowHandle);
+        }
+
+        /// <summary>
         /// Any index other than 0 or 1 leaves the mode unchanged.
         /// </summary>
         private void cmbScheduleMode_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,9 +1,6 @@
-using DevExpress.Utils.DragDrop;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Web.WebView2.WinForms;
 using StudentManagement.Win.Extensions;
 using StudentManagement.Win.Models;

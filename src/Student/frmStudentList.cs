@@ -12,7 +12,6 @@ using Mapster;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using System.Text.RegularExpressions;
-using DevExpress.Utils.Extensions;
 namespace StudentManagement.Win.Student
 {
     public partial class frmStudentList : XtraForm

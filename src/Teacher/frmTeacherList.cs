@@ -1,16 +1,11 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
 using Microsoft.VisualBasic.ApplicationServices;
 using StudentManagement.Win.Extensions;
 using StudentManagement.Win.Models;
-using StudentManagement.Win.Models.Order;
-using StudentManagement.Win.Models.StudentCourseRegistration;
 using StudentManagement.Win.Models.Teacher;
 using StudentManagement.Win.MockData;
 using StudentManagement.Win.Services;

@@ -1,0 +1,12 @@
+namespace StudentManagement.Win.Models.Student;
+
+/// <summary>
+/// Address and coordinates of a student.
+/// </summary>
+public class CreateStudentLocationRequest
+{
+    public string address_description { get; set; }
+    public double latitude { get; set; }
+    public double longitude { get; set; }
+    public string created_by { get; set; }
+}
