@@ -20,21 +20,25 @@ namespace StudentManagement.Tests;
 /// </summary>
 public static class Ui
 {
-    private static SynchronizationContext context;
+    private static readonly SynchronizationContext context;
 
     static Ui()
     {
         using var ready = new ManualResetEventSlim();
+        SynchronizationContext created = null;
         var thread = new Thread(() =>
         {
+            // Under Mono the context posts only once a window exists on this thread.
+            _ = new Control().Handle;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            context = SynchronizationContext.Current;
+            created = SynchronizationContext.Current;
             ready.Set();
             Application.Run();
         }) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         ready.Wait();
+        context = created;
     }
 
     public static void Run(Func<Task> body, int timeoutSeconds = 90)
@@ -77,24 +81,22 @@ public static class Ui
     }
 
     /// <summary>
-    /// Answers the next message box with the button whose text starts with the given word and
-    /// hands back the box's caption.
+    /// While the returned timer lives, answers every message box with the button whose text
+    /// starts with the given word, and notes each box's caption.
     /// </summary>
-    public static Task<string> AnswerMessageBox(string button)
+    public static IDisposable AnswerMessageBoxes(string button, List<string> captions)
     {
-        var answered = new TaskCompletionSource<string>();
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
             var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
             var choice = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.TrimStart('&').StartsWith(button));
             if (choice == null) return;
-            timer.Dispose();
-            answered.SetResult(box.Text);
+            captions.Add(box.Text);
             choice.PerformClick();
         };
         timer.Start();
-        return answered.Task;
+        return timer;
     }
 }
 
@@ -191,4 +193,62 @@ public static class App
     }
 
     public static string Alert(frmMain main) => Ui.Find<StatusStrip>(main, "statusStrip1").Items["lblAlert"].Text;
+}
+
+/// <summary>
+/// Works a screen's grid and navigation bar as a person does: through the grid's own
+/// DataGridView, its cell editors and clicks, and the bar's buttons.
+/// </summary>
+public static class Screen
+{
+    public static DevExpress.XtraGrid.GridControl GridControl(Control form, string name = "gridControl1") =>
+        Ui.Find<DevExpress.XtraGrid.GridControl>(form, name);
+
+    public static DevExpress.XtraGrid.Views.Grid.GridView View(Control form, string name = "gridControl1") =>
+        (DevExpress.XtraGrid.Views.Grid.GridView)GridControl(form, name).MainView;
+
+    public static DataGridView Host(Control form, string name = "gridControl1") =>
+        GridControl(form, name).Controls.OfType<DataGridView>().First();
+
+    public static void Navigate(Control form, string item) =>
+        Ui.Find<DevExpress.XtraBars.Navigation.OfficeNavigationBar>(form, "officeNavigationBar1").Items[item].PerformClick();
+
+    /// <summary>
+    /// Types a value into a cell and leaves it, which commits it through the screen's checks.
+    /// </summary>
+    public static void Type(Control form, int row, string field, string text, string grid = "gridControl1")
+    {
+        var host = Host(form, grid);
+        host.CurrentCell = host[field, row];
+        host.BeginEdit(true);
+        host.EditingControl.Text = text;
+        View(form, grid).CloseEditor();
+    }
+
+    /// <summary>
+    /// Picks a value in a combo or lookup cell: the item whose stored value (or text) is given.
+    /// </summary>
+    public static void Pick(Control form, int row, string field, object value, string grid = "gridControl1")
+    {
+        var host = Host(form, grid);
+        host.CurrentCell = host[field, row];
+        host.BeginEdit(true);
+        var combo = (ComboBox)host.EditingControl;
+        if (combo.DataSource != null) combo.SelectedValue = value;
+        else combo.SelectedItem = value;
+        View(form, grid).CloseEditor();
+    }
+
+    public static void Click(Control form, int row, string field, string grid = "gridControl1") =>
+        Raise(Host(form, grid), "OnCellContentClick", row, field);
+
+    public static void DoubleClick(Control form, int row, string field, string grid = "gridControl1") =>
+        Raise(Host(form, grid), "OnCellDoubleClick", row, field);
+
+    private static void Raise(DataGridView host, string method, int row, string field) =>
+        typeof(DataGridView).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(host, new object[] { new DataGridViewCellEventArgs(host.Columns[field].Index, row) });
+
+    public static string Shown(Control form, int row, string field, string grid = "gridControl1") =>
+        Convert.ToString(Host(form, grid)[field, row].FormattedValue);
 }

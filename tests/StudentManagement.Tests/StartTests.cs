@@ -79,10 +79,13 @@ public class StartTests : IDisposable
     [Fact]
     public void AnUnhandledErrorIsShownToTheUser() => Ui.Run(async () =>
     {
+        var captions = new List<string>();
         GlobalExceptionHandler.RegisterGlobalExceptionHandler();
-        var shown = Ui.AnswerMessageBox("OK");
-        Application.OnThreadException(new InvalidOperationException("beklenmedik"));
-        Assert.Equal("Hata", await shown);
+        using (Ui.AnswerMessageBoxes("OK", captions))
+        {
+            Application.OnThreadException(new InvalidOperationException("beklenmedik"));
+        }
+        Assert.Contains("Hata", captions);
     });
 
     [Fact]
