@@ -387,6 +387,8 @@ service.MapDelete("/vehicleDriver/deleteVehicleDrivers", (HttpContext ctx, [From
 service.MapPost("/lesson/createLesson", (HttpContext ctx, List<LessonCreateRequest> requests) =>
 {
     if (Foreign(ctx, requests.Select(r => r.school_base_id).ToArray()) is { } refused) return refused;
+    if (requests.Any(r => r.teacher_id == Guid.Empty || r.student_id == Guid.Empty))
+        return Api.Fail(400, "Her dersin bir öğrencisi ve bir öğretmeni olmalıdır. Hiçbir ders kaydedilmedi.");
     var created = requests.Select(r =>
     {
         var lesson = Store.Copy<LessonRecord>(r);

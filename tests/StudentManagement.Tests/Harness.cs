@@ -192,6 +192,17 @@ public static class App
         return screen;
     }
 
+    /// <summary>
+    /// Does what a person does and waits for the main window's next alert.
+    /// </summary>
+    public static async Task<string> NextAlert(frmMain main, Action act)
+    {
+        var before = Alert(main);
+        act();
+        await Ui.Until(() => Alert(main) != before, "an alert");
+        return Alert(main);
+    }
+
     public static string Alert(frmMain main) => Ui.Find<StatusStrip>(main, "statusStrip1").Items["lblAlert"].Text;
 }
 
