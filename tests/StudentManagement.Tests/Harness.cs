@@ -122,7 +122,6 @@ public sealed class Gateway : IDisposable
             RedirectStandardOutput = true,
             RedirectStandardError = true,
         });
-        process.OutputDataReceived += (s, e) => { };
         process.BeginOutputReadLine();
         process.BeginErrorReadLine();
         var end = DateTime.UtcNow.AddSeconds(30);
