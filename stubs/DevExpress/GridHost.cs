@@ -134,7 +134,9 @@ namespace DevExpress.XtraGrid
             loading = true;
             try
             {
-                BindingContext ??= new BindingContext();
+                // Each editor keeps its own list position: the grid makes a new editor for each
+                // edit, and the ones before it would otherwise follow this one's position.
+                BindingContext = new BindingContext();
                 DataSource = null;
                 Items.Clear();
                 if (edit is RepositoryItemLookUpEditBase lookUp)

@@ -83,6 +83,33 @@ public class PlanningTests : IDisposable
     });
 
     [Fact]
+    public void OpeningAPickerWithoutChoosingChangesNothing() => Ui.Run(async () =>
+    {
+        var main = await App.SignIn();
+        var zeki = Data(gateway.Send(HttpMethod.Post, $"{Service}/teacher/createTeacher", new[]
+        {
+            new
+            {
+                identity_number = "34567890124", Name = "Zeki", Surname = "Kaya", Branch = "Dil", school_base_id = School,
+                Parameters = new { status = true, monday = true, tuesday = true, wednesday = true, thursday = true, friday = true }
+            }
+        }))[0].GetProperty("base_id").GetGuid();
+        AddStudent("12345678901", "Can", "Fizyoterapi");
+        AddStudent("12345678902", "Deniz", "Fizyoterapi");
+        var form = await Suggest(main);
+        Screen.Pick(form, 1, "select_teacher", zeki, "gridControlLessonSuggestion");
+        Assert.Equal("Zeki Kaya", Row(form, 1, "teacher_name"));
+
+        // Row 2 has no teacher: opening its picker and leaving it must not choose the first one.
+        var host = Screen.Host(form, "gridControlLessonSuggestion");
+        host.CurrentCell = host["select_teacher", 2];
+        host.BeginEdit(true);
+        Screen.View(form, "gridControlLessonSuggestion").CloseEditor();
+        Assert.Equal(Guid.Empty, Row(form, 2, "teacher_id"));
+        Assert.Equal(Pink, Look(form, 2));
+    });
+
+    [Fact]
     public void SuggestionsListRowsWithATeacherFirst() => Ui.Run(async () =>
     {
         var main = await App.SignIn();
