@@ -154,9 +154,9 @@ identity.MapPut("/RoleClaims/update-role-claims", (HttpContext ctx, List<ClaimUp
     {
         var role = roles.FirstOrDefault(r => string.Equals(r.role_id, change.role_id, StringComparison.OrdinalIgnoreCase));
         if (role == null) return Api.Fail(404, $"Rol bulunamadı: {change.role_id}. Hiçbir yetki değiştirilmedi.");
+        // A claim type that the role no longer holds (removed since the screen loaded) is passed over.
         var claim = role.claims.FirstOrDefault(c => c.type == change.claim_type);
-        if (claim == null) return Api.Fail(404, $"{role.role_name} rolünde {change.claim_type} yetkisi yok. Hiçbir yetki değiştirilmedi.");
-        found.Add((claim, change.claim_value));
+        if (claim != null) found.Add((claim, change.claim_value));
     }
     foreach (var (claim, value) in found) claim.value = value ? "true" : "false";
     return Api.Ok("Yetkiler güncellendi.", found.Select(f => f.claim));

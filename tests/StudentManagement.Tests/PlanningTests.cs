@@ -180,5 +180,10 @@ public class PlanningTests : IDisposable
         Screen.View(form, "gridControlRole").FocusedRowHandle = ClaimRow(form, "UserRole", "CanCreateGeneralRole");
         Assert.Contains("Yetki başarıyla silindi", await App.NextAlert(main, () => Screen.Navigate(form, "btnDeleteClaimPermission")));
         Assert.DoesNotContain(Claims(gateway, "UserRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanCreateGeneralRole");
+
+        // The removed claim is still among the screen's changes; the next save passes over it.
+        Screen.Click(form, ClaimRow(form, "TeacherRole", "CanDeleteLessonRole"), "ClaimValue", "gridControlRole");
+        Assert.Contains("Değişiklikler başarıyla kaydedildi", await App.NextAlert(main, () => Screen.Navigate(form, "btnSaveRolePermissions")));
+        Assert.Contains(Claims(gateway, "TeacherRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanDeleteLessonRole" && c.GetProperty("value").GetString() == "false");
     });
 }
