@@ -577,7 +577,7 @@ namespace StudentManagement.Win.Student
             txtGroupCode.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
             txtGroupCode.Name = "txtGroupCode";
             txtGroupCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            txtGroupCode.Properties.Items.AddRange(new object[] { "Bireysel", "Bireysel+Fizik", "Fizyoretapist" });
+            txtGroupCode.Properties.Items.AddRange(new object[] { "Bireysel", "Bireysel+Fizik", "Fizyoterapi" });
             txtGroupCode.Properties.MaxLength = 100;
             txtGroupCode.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             txtGroupCode.Size = new System.Drawing.Size(251, 22);

@@ -78,7 +78,7 @@ namespace StudentManagement.Win.Teacher
             txtBranch.Location = new System.Drawing.Point(136, 138);
             txtBranch.Name = "txtBranch";
             txtBranch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            txtBranch.Properties.Items.AddRange(new object[] { "Bireysel", "Bireysel+Fizik", "Fizyoretapist" });
+            txtBranch.Properties.Items.AddRange(new object[] { "Bireysel", "Bireysel+Fizik", "Fizyoterapi" });
             txtBranch.Properties.MaxLength = 100;
             txtBranch.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             txtBranch.Size = new System.Drawing.Size(205, 22);

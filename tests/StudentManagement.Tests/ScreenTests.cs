@@ -109,12 +109,15 @@ public class ScreenTests : IDisposable
 
         Ui.Find<TextEdit>(form, "txtName").Text = "Elifsu";
         Ui.Find<CheckEdit>(form, "cbSundayAfternoon").Checked = false;
+        var group = Ui.Find<ComboBoxEdit>(form, "txtGroupCode");
+        group.SelectedIndex = group.Properties.Items.IndexOf("Fizyoterapi");
         Screen.Navigate(form, "btnSave");
         await Ui.Until(() => App.Alert(main).Contains("Öğrenci başarıyla güncellendi"), "the save");
 
         var saved = gateway.Get($"{Service}/student/getStudentDetail?student_base_id={StudentBaseId}").GetProperty("data")[0];
         Assert.Equal("Elifsu", saved.GetProperty("name").GetString());
         Assert.False(saved.GetProperty("parameters").GetProperty("sunday_afternoon").GetBoolean());
+        Assert.Equal("Fizyoterapi", saved.GetProperty("parameters").GetProperty("group_code").GetString());
         Assert.Equal(28.9784, saved.GetProperty("location").GetProperty("longitude").GetDouble());
     });
 
@@ -176,11 +179,14 @@ public class ScreenTests : IDisposable
         Assert.False(Ui.Find<CheckEdit>(form, "chkSaturday").Checked);
 
         Ui.Find<CheckEdit>(form, "chkSaturday").Checked = true;
+        var branch = Ui.Find<ComboBoxEdit>(form, "txtBranch");
+        branch.SelectedIndex = branch.Properties.Items.IndexOf("Fizyoterapi");
         Screen.Navigate(form, "btnSave");
         await Ui.Until(() => App.Alert(main).Contains("Öğretmen bilgileri başarıyla güncellendi"), "the save");
 
         var saved = Data(gateway.Get($"{Service}/teacher/getTeacher?base_id={TeacherBaseId}"))[0];
         Assert.True(saved.GetProperty("parameters").GetProperty("saturday").GetBoolean());
+        Assert.Equal("Fizyoterapi", saved.GetProperty("branch").GetString());
     });
 
     [Fact]
