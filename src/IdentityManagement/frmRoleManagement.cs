@@ -24,6 +24,9 @@ namespace StudentManagement.Win.IdentityManagement
         private BindingList<RoleWithClaimsDto> tempRoleList = new();
         private List<ClaimUpdateDto> changedClaims = new();
         private bool isUpdatingCell = false;
+        // Made once and reused by every row the grid styles.
+        private Font focusedRowFont;
+        private Font rowFont;
 
         public frmRoleManagement(ApiService apiService)
         {
@@ -164,35 +167,38 @@ namespace StudentManagement.Win.IdentityManagement
                 return;
             }
 
+            // Every queued change goes in one PUT. The queue is emptied while the request is out,
+            // so a claim toggled meanwhile is queued again. After a failure the sent changes are
+            // put back, unless the same claim was toggled since, and are sent on the next save.
+            var sentClaims = changedClaims.ToList();
+            changedClaims.Clear();
             try
             {
                 string endpoint = "/gateway/IdentityService/RoleClaims/update-role-claims";
-                // Every queued change goes in one PUT. The queue is cleared only on success, so
-                // after a failure the same changes are sent again on the next save.
-                var (success, message) = await _apiService.PutAsync(endpoint, changedClaims);
+                var (success, message) = await _apiService.PutAsync(endpoint, sentClaims);
 
 
                 if (success)
                 {
                     frmMain.ShowAlert("Başarılı", "Değişiklikler başarıyla kaydedildi.", true);
-                    changedClaims.Clear();
                 }
                 else
                 {
+                    changedClaims.AddRange(sentClaims.Where(s => !changedClaims.Any(c => c.claim_type == s.claim_type && c.role_id == s.role_id)));
                     frmMain.ShowAlert("Hata!", $"Kaydetme sırasında bir hata oluştu: {message}", false);
                 }
             }
             catch(Exception ex)
             {
+                changedClaims.AddRange(sentClaims.Where(s => !changedClaims.Any(c => c.claim_type == s.claim_type && c.role_id == s.role_id)));
                 frmMain.ShowAlert("Hata!", $"Kaydetme sırasında bir hata oluştu: {ex.Message}", false);
             }
         }
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            // Writes to the selection column also land here, and they queue the row with its
-            // current ClaimValue. The focus and radio handlers write that column on many rows, so
-            // their unchanged values get queued too.
-            if (e.Column.FieldName == "ClaimValue" || e.Column.FieldName == "ClaimSelected")
+            // Only the value column is queued. The focus and radio handlers write the selection
+            // column on many rows, and that column is not sent.
+            if (e.Column.FieldName == "ClaimValue")
             {
                 if (gridView1.GetRow(e.RowHandle) is not ClaimDataDto rowData)
                     return;
@@ -500,7 +506,7 @@ namespace StudentManagement.Win.IdentityManagement
                 {
                     e.Appearance.BackColor = Color.LightCyan;
                     e.Appearance.BackColor2 = Color.CadetBlue;
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                    e.Appearance.Font = focusedRowFont ??= new Font(e.Appearance.Font, FontStyle.Bold);
 
                 }
                 else
@@ -530,7 +536,7 @@ namespace StudentManagement.Win.IdentityManagement
                             e.Appearance.BackColor = Color.Transparent;
                             break;
                     }
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Regular);
+                    e.Appearance.Font = rowFont ??= new Font(e.Appearance.Font, FontStyle.Regular);
 
                 }
             }
@@ -539,10 +545,9 @@ namespace StudentManagement.Win.IdentityManagement
         {
             if (e.Column.FieldName == "ClaimDetails") 
             {
-                string cellValue = e.CellValue?.ToString(); 
-
-                // This matches against the raw cell value, not the text produced by
-                // CustomColumnDisplayText.
+                // Matches against the Turkish label that CustomColumnDisplayText shows, since the
+                // raw claim type holds the English action name.
+                string cellValue = ClaimDescriptionsHelper.GetDescription(e.CellValue?.ToString() ?? string.Empty);
                 if (cellValue.Contains("Görüntüleme"))
                 {
                     e.Appearance.BackColor = Color.LightSkyBlue; 

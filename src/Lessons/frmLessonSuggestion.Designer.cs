@@ -177,7 +177,7 @@ namespace StudentManagement.Win.Lessons
             timeRuler3.ShowMinutes = true;
             this.schedulerLessonSuggestion.Views.WorkWeekView.TimeRulers.Add(timeRuler3);
             this.schedulerLessonSuggestion.Views.WorkWeekView.TimeScale = System.TimeSpan.Parse("00:10:00");
-            this.schedulerLessonSuggestion.Views.WorkWeekView.VisibleTime = new DevExpress.XtraScheduler.TimeOfDayInterval(System.TimeSpan.Parse("08:00:00"), System.TimeSpan.Parse("19.00:00:00"));
+            this.schedulerLessonSuggestion.Views.WorkWeekView.VisibleTime = new DevExpress.XtraScheduler.TimeOfDayInterval(System.TimeSpan.Parse("08:00:00"), System.TimeSpan.Parse("19:00:00"));
             this.schedulerLessonSuggestion.Views.WorkWeekView.WorkTime = new DevExpress.XtraScheduler.WorkTimeInterval(System.TimeSpan.Parse("08:00:00"), System.TimeSpan.Parse("19:00:00"));
             this.schedulerLessonSuggestion.Views.YearView.Enabled = false;
             ((DevExpress.XtraScheduler.WeekView)(this.schedulerLessonSuggestion.Views.YearView)).UseOptimizedScrolling = false;

@@ -28,6 +28,10 @@ namespace StudentManagement.Win.Lessons
         /// </summary>
         private Dictionary<string, Color> studentRowColors = new Dictionary<string, Color>();
         private Random random = new Random();
+        /// <summary>
+        /// Set while the create request is out, so a second click does not create the same lessons.
+        /// </summary>
+        private bool isCreating;
 
         public frmLessonSuggestion(ApiService apiService)
         {
@@ -178,6 +182,8 @@ namespace StudentManagement.Win.Lessons
 
         private async void btnSave_Click(object sender, EventArgs e)
         {
+            if (isCreating) return;
+
             if (!lessonSuggestionList.Any())
             {
                 MessageBox.Show("Kaydedilecek ders önerisi yok.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -212,8 +218,10 @@ namespace StudentManagement.Win.Lessons
                 return;
             }
 
+            isCreating = true;
             var (success, response, message) = await _apiService.PostAsync<List<LessonCreateRequest>, LessonCreateResponse>(
                 $"/gateway/StudentManagementService/lesson/createLesson", lessonsToSave);
+            isCreating = false;
 
             if (!success || response?.Data == null)
             {

@@ -72,7 +72,7 @@ namespace StudentManagement.Win.Student
                 if (student.location != null)
                 {
                     // F6 with the invariant culture always writes a dot separator, which the
-                    // invariant double.Parse in SaveStudent expects. For example, 41.0082 becomes
+                    // invariant parse in SaveStudent expects. For example, 41.0082 becomes
                     // "41.008200".
                     txtLatitude.Text = student.location.latitude?.ToString("F6", CultureInfo.InvariantCulture) ?? "";
                     txtLongitude.Text = student.location.longitude?.ToString("F6", CultureInfo.InvariantCulture) ?? "";
@@ -145,6 +145,25 @@ namespace StudentManagement.Win.Student
 
             var student = _studentDetailList.First();
 
+            // An empty birthday editor stops the save, as an empty birthday cell does in the list.
+            if (txtBirthday.EditValue is not DateTime birthday)
+            {
+                frmMain.ShowAlert("Hata!", "Geçerli bir doğum tarihi giriniz.", false);
+                return;
+            }
+
+            // A record without a location loads with both boxes empty and is saved without
+            // coordinates. Otherwise both must read as numbers with a decimal point, as the map
+            // writes them.
+            double latitude = 0, longitude = 0;
+            bool hasCoordinates = !string.IsNullOrWhiteSpace(txtLatitude.Text) || !string.IsNullOrWhiteSpace(txtLongitude.Text);
+            if (hasCoordinates && !(double.TryParse(txtLatitude.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out latitude)
+                && double.TryParse(txtLongitude.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out longitude)))
+            {
+                frmMain.ShowAlert("Hata!", "Enlem ve boylam noktalı birer sayı olmalıdır, örneğin 41.008200.", false);
+                return;
+            }
+
             //Burada formdaki bilgiler StudentUpdateRequest modeline çekiliyor
             StudentUpdateRequest model = new StudentUpdateRequest
             {
@@ -152,7 +171,7 @@ namespace StudentManagement.Win.Student
                 identity_number = txtIdentity.Text,
                 name = txtName.Text,
                 surname = txtSurname.Text,
-                birthday = (DateTime)txtBirthday.EditValue,
+                birthday = birthday,
                 student_parent_id = student.parent?.parent_base_id ?? Guid.Empty,
                 updated_by = SessionPermissionDataStorage.CurrentPermissionData.NameIdentifier,
                 ram_no = txtRamNo.Text,
@@ -160,13 +179,13 @@ namespace StudentManagement.Win.Student
                 updateStudentLocationRequest = new UpdateStudentLocationRequest
                 {
                     address_description = txtAddress.Text,
-                    latitude = double.Parse(txtLatitude.Text, CultureInfo.InvariantCulture),
-                    longitude = double.Parse(txtLongitude.Text, CultureInfo.InvariantCulture),
+                    latitude = hasCoordinates ? latitude : null,
+                    longitude = hasCoordinates ? longitude : null,
                     updated_by = SessionPermissionDataStorage.CurrentPermissionData.NameIdentifier
                 },
                 updateStudentParameterRequest = new UpdateStudentParameterRequest
                 {
-                    updated_by = SessionPermissionDataStorage.CurrentPermissionData.Name,
+                    updated_by = SessionPermissionDataStorage.CurrentPermissionData.NameIdentifier,
                     group_code = txtGroupCode.Text,
                     status = cbStatus.Checked,
                     additional_lesson = cbAdditionalLesson.Checked,

@@ -138,7 +138,7 @@ namespace StudentManagement.Win.Student
             rpIdentity.AutoHeight = false;
             rpIdentity.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             rpIdentity.MaskSettings.Set("MaskManagerSignature", "allowNull=False");
-            rpIdentity.MaskSettings.Set("valueType", typeof(int));
+            rpIdentity.MaskSettings.Set("valueType", typeof(long));
             rpIdentity.MaskSettings.Set("mask", "00000000000");
             rpIdentity.MaxLength = 11;
             rpIdentity.Name = "rpIdentity";

@@ -30,6 +30,10 @@ namespace StudentManagement.Win.Student
         /// Rows that already exist on the server and were edited since the last successful update.
         /// </summary>
         private List<StudentModel> updatedStudentList = new List<StudentModel>();
+        /// <summary>
+        /// Set while the create request is out, so a second save does not post the same new rows.
+        /// </summary>
+        private bool isCreating;
         public frmStudentList(ApiService apiService)
         {
             InitializeComponent();
@@ -332,6 +336,8 @@ namespace StudentManagement.Win.Student
 
         private async void SaveStudent()
         {
+            if (isCreating) return;
+
             // Commits the open editor and the focused row first, so that a value still being typed
             // is in the model before the requests are built.
             gridView1.CloseEditor();
@@ -381,9 +387,11 @@ namespace StudentManagement.Win.Student
                     }
                 }).ToList();
 
+                isCreating = true;
                 var (success, response, message) =
                     await _apiService.PostAsync<List<StudentCreateRequest>, StudentCreateResponse>(
                      "/gateway/StudentManagementService/student/createStudent", bulkRequestBody);
+                isCreating = false;
 
                 if (!success || response?.Data == null)
                 {
@@ -418,8 +426,9 @@ namespace StudentManagement.Win.Student
                 }
             }
 
-            // Runs after the create step. The queue is cleared only on success, so a failed update
-            // is sent again on the next save.
+            // Runs after the create step. The queue is emptied while the request is out, so a row
+            // edited meanwhile is queued again; a failed update puts the sent rows back for the
+            // next save.
             if (updatedStudentList.Any()) // GÜNCELLENEN KAYITLAR GÖNDERİLEN YER.
             {
                 var bulkUpdateRequestBody = updatedStudentList.Select(student => new StudentUpdateRequest
@@ -461,18 +470,20 @@ namespace StudentManagement.Win.Student
                         updated_by = SessionPermissionDataStorage.CurrentPermissionData.Name
                     }
                 }).ToList();
+                var sentStudents = updatedStudentList.ToList();
+                updatedStudentList.Clear();
 
                 var (success, message) = await _apiService.PutAsync<List<StudentUpdateRequest>>(
                      "/gateway/StudentManagementService/student/updateStudent", bulkUpdateRequestBody);
 
                 if (!success)
                 {
+                    updatedStudentList.AddRange(sentStudents.Except(updatedStudentList));
                     frmMain.ShowAlert("Hata!", "Öğrenci güncelleme işlemi başarısız oldu: " + message, false);
                 }
                 else
                 {
                     frmMain.ShowAlert("Başarılı!", "Öğrenciler başarıyla güncellendi.", true);
-                    updatedStudentList.Clear();
                 }
             }
         }

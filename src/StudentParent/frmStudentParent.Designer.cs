@@ -160,7 +160,7 @@ namespace StudentManagement.Win.StudentParent
             rpTelephone.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             rpTelephone.MaskSettings.Set("MaskManagerSignature", "allowNull=False");
             rpTelephone.MaskSettings.Set("mask", "00000000000");
-            rpTelephone.MaskSettings.Set("valueType", typeof(int));
+            rpTelephone.MaskSettings.Set("valueType", typeof(long));
             rpTelephone.MaxLength = 11;
             rpTelephone.Name = "rpTelephone";
             rpTelephone.UseMaskAsDisplayFormat = true;

@@ -38,6 +38,10 @@ namespace StudentManagement.Win.StudentParent
         /// once.
         /// </summary>
         private List<StudentParentModel> updatedParentList = new();
+        /// <summary>
+        /// Set while the create request is out, so a second save does not post the same new rows.
+        /// </summary>
+        private bool isCreating;
 
         private void frmStudentParent_KeyDown(object sender, KeyEventArgs e)
         {
@@ -67,7 +71,8 @@ namespace StudentManagement.Win.StudentParent
         private void gridView1_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
             var view = sender as GridView;
-            if (view.FocusedColumn.FieldName == "identity_number")
+            // Each rule covers the mother's and the father's column of the same kind.
+            if (view.FocusedColumn.FieldName is "mother_identity_number" or "father_identity_number")
             {
                 var identityNumber = e.Value as string;
 
@@ -87,7 +92,7 @@ namespace StudentManagement.Win.StudentParent
                     e.ErrorText = "Kimlik numarası sadece sayısal olmalıdır.";
                 }
             }
-            else if (view.FocusedColumn.FieldName == "name")
+            else if (view.FocusedColumn.FieldName is "mother_name" or "father_name")
             {
                 var studentName = e.Value as string;
 
@@ -102,7 +107,7 @@ namespace StudentManagement.Win.StudentParent
                     e.ErrorText = "Ad alanı en fazla 100 karakter olmalıdır.";
                 }
             }
-            else if (view.FocusedColumn.FieldName == "surname")
+            else if (view.FocusedColumn.FieldName is "mother_surname" or "father_surname")
             {
                 var studentSurname = e.Value as string;
 
@@ -117,7 +122,7 @@ namespace StudentManagement.Win.StudentParent
                     e.ErrorText = "Soyad alanı en fazla 100 karakter olmalıdır.";
                 }
             }
-            else if (view.FocusedColumn.FieldName == "telephone")
+            else if (view.FocusedColumn.FieldName is "mother_telephone" or "father_telephone")
             {
                 var telephone = e.Value as string;
                 if (string.IsNullOrWhiteSpace(telephone))
@@ -199,6 +204,8 @@ namespace StudentManagement.Win.StudentParent
         /// </summary>
         private async void SaveStudentParent()
         {
+            if (isCreating) return;
+
             // Commits the value still open in the editor and the focused row to the row object.
             // Without this, the last typed value would be missing from the request.
             gridView1.CloseEditor();
@@ -222,7 +229,9 @@ namespace StudentManagement.Win.StudentParent
 
                 try
                 {
+                    isCreating = true;
                     var (success, response, error) = await _apiService.PostAsync<List<StudentParentRequest>, StudentParentCreateResponse>("/gateway/StudentManagementService/studentParent/createStudentParent", newParentList);
+                    isCreating = false;
 
                     if (!success || response?.Data == null)
                     {
@@ -261,6 +270,7 @@ namespace StudentManagement.Win.StudentParent
                 }
                 catch (Exception ex)
                 {
+                    isCreating = false;
                     frmMain.ShowAlert("Hata!", $"Ekleme sırasında hata oluştu: {ex.Message}", false);
                 }
             }
@@ -280,6 +290,10 @@ namespace StudentManagement.Win.StudentParent
                     father_telephone = p.father_telephone,
                     updated_by = SessionPermissionDataStorage.CurrentPermissionData.Name
                 }).ToList();
+                // The queue is emptied while the request is out, so a row edited meanwhile is
+                // queued again.
+                var sentParents = updatedParentList.ToList();
+                updatedParentList.Clear();
 
                 try
                 {
@@ -287,17 +301,17 @@ namespace StudentManagement.Win.StudentParent
 
                     if (!success)
                     {
+                        // After a failure the same rows are sent again on the next save.
+                        updatedParentList.AddRange(sentParents.Except(updatedParentList));
                         frmMain.ShowAlert("Hata!", error ?? $"Ebeveyn güncelleme işlemi başarısız oldu.", false);
                         return;
                     }
 
                     frmMain.ShowAlert("Başarılı!", $"Ebeveynler başarıyla güncellendi.", true);
-                    // Cleared only on success. After a failure the same rows are sent again on the
-                    // next save.
-                    updatedParentList.Clear();
                 }
                 catch (Exception ex)
                 {
+                    updatedParentList.AddRange(sentParents.Except(updatedParentList));
                     frmMain.ShowAlert("Hata!", $"Güncelleme sırasında hata oluştu: {ex.Message}", false);
                 }
             }

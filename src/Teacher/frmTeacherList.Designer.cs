@@ -143,7 +143,7 @@ namespace StudentManagement.Win.Teacher
             this.rpIdentityNumber.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             this.rpIdentityNumber.MaskSettings.Set("mask", "00000000000");
             this.rpIdentityNumber.MaskSettings.Set("MaskManagerSignature", "allowNull=False");
-            this.rpIdentityNumber.MaskSettings.Set("valueType", typeof(int));
+            this.rpIdentityNumber.MaskSettings.Set("valueType", typeof(long));
             this.rpIdentityNumber.MaxLength = 11;
             this.rpIdentityNumber.Name = "rpIdentityNumber";
             this.rpIdentityNumber.UseMaskAsDisplayFormat = true;

@@ -25,6 +25,8 @@ namespace StudentManagement.Win.Teacher
         private List<TeacherModel> tempTeacherList = new List<TeacherModel>();
         private List<TeacherModel> updatedTeacherList = new List<TeacherModel>();
         private bool hasChanges;
+        // Set while the create request is out, so a second save does not post the same new rows.
+        private bool isCreating;
 
         public frmTeacherList(ApiService apiService)
         {
@@ -225,6 +227,8 @@ namespace StudentManagement.Win.Teacher
 
         private async void SaveTeacher()
         {
+            if (isCreating) return;
+
             // These calls commit the cell still being edited, so its value passes validation and
             // reaches the lists below before they are read.
             gridView1.CloseEditor();
@@ -260,10 +264,12 @@ namespace StudentManagement.Win.Teacher
 
                 try
                 {
+                    isCreating = true;
                     var (success, response, errorMessage) = await _apiService.PostAsync<List<TeacherRequest>, TeacherCreateResponse>(
                      "/gateway/StudentManagementService/teacher/createTeacher",
                      newTeachers
                      );
+                    isCreating = false;
 
                     if (!success || response?.Data == null)
                     {
@@ -291,7 +297,7 @@ namespace StudentManagement.Win.Teacher
                 }
                 catch(Exception ex)
                 {
-                   
+                    isCreating = false;
 
                     frmMain.ShowAlert("Hata!", "Bir hata oluştu: " + ex.Message, false);
                 }
@@ -323,6 +329,10 @@ namespace StudentManagement.Win.Teacher
 
                     }
                 }).ToList();
+                // The queue is emptied while the request is out, so a row edited meanwhile is
+                // queued again.
+                var sentTeachers = updatedTeacherList.ToList();
+                updatedTeacherList.Clear();
 
                 try
                 {
@@ -335,17 +345,17 @@ namespace StudentManagement.Win.Teacher
                     if (!success)
                     {
                         frmMain.ShowAlert("Hata!", errorMessage ?? "Öğretmen güncelleme işlemi başarısız oldu.", false);
-                        // The queue is left as it is on failure, so the same rows are sent again
+                        // The sent rows go back in the queue on failure, so they are sent again
                         // on the next save.
+                        updatedTeacherList.AddRange(sentTeachers.Except(updatedTeacherList));
                         return;
                     }
 
                     frmMain.ShowAlert("Başarılı", "Öğretmen bilgileri başarıyla güncellendi.", true);
-                    // The queue is cleared only after the service reports success.
-                    updatedTeacherList.Clear();
                 }
                 catch (Exception ex)
                 {
+                    updatedTeacherList.AddRange(sentTeachers.Except(updatedTeacherList));
                     frmMain.ShowAlert("Hata!", "Güncelleme sırasında hata oluştu: " + ex.Message, false);
                 }
             }

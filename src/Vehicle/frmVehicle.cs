@@ -20,6 +20,8 @@ namespace StudentManagement.Win.Vehicle
         private bool hasChanges = false;
         private List<VehicleModel> updatedVehicleList = new List<VehicleModel>();
         private List<VehicleDriverModel> vehicleDriverList = new List<VehicleDriverModel>();
+        // Set while the create request is out, so a second save does not post the same new rows.
+        private bool isCreating;
 
         public frmVehicle(ApiService apiService)
         {
@@ -248,6 +250,8 @@ namespace StudentManagement.Win.Vehicle
         }
         private async void SaveVehicle()
         {
+            if (isCreating) return;
+
             // Commit the open cell editor into the model first; otherwise the last edit is missing
             // from the requests built below.
             gridView1.CloseEditor();
@@ -271,7 +275,9 @@ namespace StudentManagement.Win.Vehicle
 
                 try
                 {
+                    isCreating = true;
                     var (isSuccessVehicle, vehicleResponse, errorMessage) = await _apiService.PostAsync<List<VehicleRequest>, VehicleCreateResponse>("/gateway/StudentManagementService/vehicle/createVehicle", requests);
+                    isCreating = false;
 
                     if (!isSuccessVehicle || vehicleResponse?.Data == null)
                     {
@@ -295,6 +301,7 @@ namespace StudentManagement.Win.Vehicle
                 }
                 catch (Exception ex)
                 {
+                    isCreating = false;
                     frmMain.ShowAlert("Hata!", "Bir hata oluştu: " + ex.Message, false);
                 }
             }
@@ -311,6 +318,10 @@ namespace StudentManagement.Win.Vehicle
                     updated_by = v.updated_by,
                     vehicle_driver_base_id = v.vehicle_driver_base_id,
                 }).ToList();
+                // The queue is emptied while the request is out, so a vehicle edited meanwhile is
+                // queued again; failed entries are put back and resent with later edits.
+                var sentVehicles = updatedVehicleList.ToList();
+                updatedVehicleList.Clear();
 
                 try
                 {
@@ -318,18 +329,16 @@ namespace StudentManagement.Win.Vehicle
 
                     if (!isSuccessVehicle)
                     {
+                        updatedVehicleList.AddRange(sentVehicles.Except(updatedVehicleList));
                         frmMain.ShowAlert("Hata!", errorMessage ?? "Servis aracı güncelleme işlemi başarısız oldu.",false);
                         return;
                     }
 
                     frmMain.ShowAlert("Başarılı", "Servis araçları bilgileri başarıyla güncellendi.", true);
-
-                    // Cleared only on success; failed update entries remain and are resent
-                    // together with later edits.
-                    updatedVehicleList.Clear();
                 }
                 catch (Exception ex)
                 {
+                    updatedVehicleList.AddRange(sentVehicles.Except(updatedVehicleList));
                     frmMain.ShowAlert("Hata!", "Güncelleme sırasında hata oluştu: " + ex.Message ,false);
                 }
             }
@@ -393,6 +402,8 @@ namespace StudentManagement.Win.Vehicle
                     // the grid returned.
                     vehicleList.Remove(vehicle);
                 }
+                // A deleted vehicle has nothing left to update.
+                updatedVehicleList.RemoveAll(selectedVehicles.Contains);
 
                 // Rebinding to vehicleList alone hides any unsaved rows from the grid, but they
                 // stay in tempVehicleList and are still posted on the next save.

@@ -31,6 +31,10 @@ namespace StudentManagement.Win.VehicleDriver
         /// </summary>
         private List<VehicleDriverModel> updatedVehicleDriverList = new List<VehicleDriverModel>();
         private List<UserListDto> userList = [];
+        /// <summary>
+        /// Set while the create request is out, so a second save does not post the same new rows.
+        /// </summary>
+        private bool isCreating;
 
         public frmVehicleDriver(ApiService apiService)
         {
@@ -223,6 +227,8 @@ namespace StudentManagement.Win.VehicleDriver
 
         private async void SaveVehicleDriver()
         {
+            if (isCreating) return;
+
             // These commit the cell being edited, so its value reaches the model and
             // CellValueChanged before the lists are read.
             gridView1.CloseEditor();
@@ -246,10 +252,12 @@ namespace StudentManagement.Win.VehicleDriver
 
                 try
                 {
+                    isCreating = true;
                     var (success, response, message) = await _apiService.PostAsync<
                         List<VehicleDriverRequest>,
                         VehicleDriverCreateResponse
                     >("/gateway/StudentManagementService/vehicleDriver/createVehicleDrivers", createRequests);
+                    isCreating = false;
 
                     if (!success || response?.Data == null)
                     {
@@ -280,6 +288,7 @@ namespace StudentManagement.Win.VehicleDriver
                 }
                 catch (Exception ex)
                 {
+                    isCreating = false;
                     frmMain.ShowAlert("Hata!", "Bir hata oluştu: " + ex.Message, false);
                 }
             }
@@ -299,6 +308,10 @@ namespace StudentManagement.Win.VehicleDriver
 
                    })
                    .ToList();
+                // The queue is emptied while the request is out, so a driver edited meanwhile is
+                // queued again.
+                var sentDrivers = updatedVehicleDriverList.ToList();
+                updatedVehicleDriverList.Clear();
 
                 try
                 {
@@ -307,16 +320,17 @@ namespace StudentManagement.Win.VehicleDriver
 
                     if (!success)
                     {
+                        // A failed update is resent on the next save.
+                        updatedVehicleDriverList.AddRange(sentDrivers.Except(updatedVehicleDriverList));
                         frmMain.ShowAlert("Hata!", message ?? "Şoför güncelleme işlemi başarısız oldu.", false);
                         return;
                     }
 
                     frmMain.ShowAlert("Başarılı", "Şofor bilgileri başarıyla güncellendi.", true);
-                    // Cleared only on success, so a failed update is resent on the next save.
-                    updatedVehicleDriverList.Clear();
                 }
                 catch (Exception ex)
                 {
+                    updatedVehicleDriverList.AddRange(sentDrivers.Except(updatedVehicleDriverList));
                     frmMain.ShowAlert("Hata!", "Güncelleme sırasında hata oluştu: " + ex.Message, false);
                 }
             }
@@ -366,6 +380,8 @@ namespace StudentManagement.Win.VehicleDriver
                     // finds them.
                     vehicleDriverList.Remove(driver);
                 }
+                // A deleted driver has nothing left to update.
+                updatedVehicleDriverList.RemoveAll(selectedVehicleDrivers.Contains);
 
                 // Binding to vehicleDriverList alone hides rows still waiting in
                 // tempVehicleDriverList, though they remain queued for the POST.

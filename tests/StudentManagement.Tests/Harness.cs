@@ -203,6 +203,16 @@ public static class App
     }
 
     public static string Alert(frmMain main) => Ui.Find<StatusStrip>(main, "statusStrip1").Items["lblAlert"].Text;
+
+    /// <summary>
+    /// Notes every alert the main window shows from now on.
+    /// </summary>
+    public static List<string> Alerts(frmMain main)
+    {
+        var alerts = new List<string>();
+        Ui.Find<StatusStrip>(main, "statusStrip1").Items["lblAlert"].TextChanged += (s, e) => alerts.Add(((ToolStripItem)s).Text);
+        return alerts;
+    }
 }
 
 /// <summary>

@@ -164,8 +164,13 @@ public class PlanningTests : IDisposable
         Assert.Equal("Ders Tablosu", Screen.Shown(form, row, "ClaimType", "gridControlRole"));
         Assert.Equal("Ders Silme Yetkisi", Screen.Shown(form, row, "ClaimDetails", "gridControlRole"));
 
+        // The claim ticked again while the save is out stays among the changes for the last save.
         Screen.Click(form, row, "ClaimValue", "gridControlRole");
-        Assert.Contains("Değişiklikler başarıyla kaydedildi", await App.NextAlert(main, () => Screen.Navigate(form, "btnSaveRolePermissions")));
+        Assert.Contains("Değişiklikler başarıyla kaydedildi", await App.NextAlert(main, () =>
+        {
+            Screen.Navigate(form, "btnSaveRolePermissions");
+            Screen.Click(form, row, "ClaimValue", "gridControlRole");
+        }));
         Assert.Contains(Claims(gateway, "TeacherRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanDeleteLessonRole" && c.GetProperty("value").GetString() == "true");
 
         var roles = Screen.View(form, "gridControlRoleList");
@@ -178,11 +183,12 @@ public class PlanningTests : IDisposable
         Assert.Contains(Claims(gateway, "UserRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanCreateGeneralRole");
 
         Screen.View(form, "gridControlRole").FocusedRowHandle = ClaimRow(form, "UserRole", "CanCreateGeneralRole");
+        Screen.Click(form, ClaimRow(form, "UserRole", "CanCreateGeneralRole"), "ClaimValue", "gridControlRole");
         Assert.Contains("Yetki başarıyla silindi", await App.NextAlert(main, () => Screen.Navigate(form, "btnDeleteClaimPermission")));
         Assert.DoesNotContain(Claims(gateway, "UserRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanCreateGeneralRole");
 
-        // The removed claim is still among the screen's changes; the next save passes over it.
-        Screen.Click(form, ClaimRow(form, "TeacherRole", "CanDeleteLessonRole"), "ClaimValue", "gridControlRole");
+        // The removed claim, ticked before it was removed, is still among the screen's changes;
+        // the last save passes over it.
         Assert.Contains("Değişiklikler başarıyla kaydedildi", await App.NextAlert(main, () => Screen.Navigate(form, "btnSaveRolePermissions")));
         Assert.Contains(Claims(gateway, "TeacherRole").EnumerateArray(), c => c.GetProperty("type").GetString() == "CanDeleteLessonRole" && c.GetProperty("value").GetString() == "false");
     });

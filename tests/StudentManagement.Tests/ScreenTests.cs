@@ -60,8 +60,13 @@ public class ScreenTests : IDisposable
         Screen.Type(form, 1, "name", "Can");
         Screen.Type(form, 1, "surname", "Öztürk");
         Screen.Pick(form, 1, "group_code", "Fizyoterapi");
+        // A second click while the save is out does not post the new row again.
+        var alerts = App.Alerts(main);
+        Screen.Navigate(form, "btnSaveStudent");
         Screen.Navigate(form, "btnSaveStudent");
         await Ui.Until(() => App.Alert(main).Contains("Öğrenciler başarıyla güncellendi"), "the save");
+        await Task.Delay(500);
+        Assert.DoesNotContain(alerts, a => a.Contains("başarısız"));
 
         var students = Students(gateway);
         Assert.Equal("Demirtaş", students.Single(s => s.GetProperty("name").GetString() == "Elif").GetProperty("surname").GetString());
@@ -119,6 +124,22 @@ public class ScreenTests : IDisposable
         Assert.False(saved.GetProperty("parameters").GetProperty("sunday_afternoon").GetBoolean());
         Assert.Equal("Fizyoterapi", saved.GetProperty("parameters").GetProperty("group_code").GetString());
         Assert.Equal(28.9784, saved.GetProperty("location").GetProperty("longitude").GetDouble());
+
+        // An empty birthday or a coordinate that is not a number stops the save with a message.
+        var birthday = Ui.Find<DateEdit>(form, "txtBirthday");
+        var born = birthday.EditValue;
+        birthday.EditValue = null;
+        Assert.Contains("Geçerli bir doğum tarihi giriniz", await App.NextAlert(main, () => Screen.Navigate(form, "btnSave")));
+        birthday.EditValue = born;
+        Ui.Find<TextEdit>(form, "txtLatitude").Text = "41,0082";
+        Assert.Contains("Enlem ve boylam", await App.NextAlert(main, () => Screen.Navigate(form, "btnSave")));
+
+        // Empty coordinate boxes, as a record without a location loads, save without coordinates.
+        Ui.Find<TextEdit>(form, "txtLatitude").Text = "";
+        Ui.Find<TextEdit>(form, "txtLongitude").Text = "";
+        Assert.Contains("Öğrenci başarıyla güncellendi", await App.NextAlert(main, () => Screen.Navigate(form, "btnSave")));
+        var location = gateway.Get($"{Service}/student/getStudentDetail?student_base_id={StudentBaseId}").GetProperty("data")[0].GetProperty("location");
+        Assert.Equal(JsonValueKind.Null, location.GetProperty("latitude").ValueKind);
     });
 
     [Fact]
@@ -129,16 +150,33 @@ public class ScreenTests : IDisposable
         var view = Screen.View(form);
         await Ui.Until(() => view.RowCount == 1, "the seeded parent");
 
+        // The mother's and the father's cells are checked as typed.
+        Screen.Type(form, 0, "mother_identity_number", "123");
+        Assert.Equal("Kimlik numarası tam 11 karakter olmalıdır.", Screen.Host(form)["mother_identity_number", 0].ErrorText);
+        Screen.Type(form, 0, "father_telephone", "0555-000");
+        Assert.Equal("Telefon numarası sadece sayısal olmalıdır.", Screen.Host(form)["father_telephone", 0].ErrorText);
+
         Screen.Type(form, 0, "father_telephone", "05550000000");
         Screen.Navigate(form, "btnNewStudentParent");
         Screen.Type(form, 1, "mother_name", "Zeynep");
         Screen.Type(form, 1, "father_name", "Murat");
         Screen.Navigate(form, "btnSave");
+        Screen.Navigate(form, "btnSave");
         await Ui.Until(() => App.Alert(main).Contains("Ebeveynler başarıyla güncellendi"), "the save");
 
-        var parents = Data(gateway.Get($"{Service}/studentParent/getStudentParents?school_base_id={School}"));
-        Assert.Equal("05550000000", parents.Single(p => p.GetProperty("father_name").GetString() == "Ali").GetProperty("father_telephone").GetString());
-        Assert.Equal("Zeynep", parents.Single(p => p.GetProperty("father_name").GetString() == "Murat").GetProperty("mother_name").GetString());
+        JsonElement Parent(string fatherName) => Data(gateway.Get($"{Service}/studentParent/getStudentParents?school_base_id={School}"))
+            .Single(p => p.GetProperty("father_name").GetString() == fatherName);
+        Assert.Equal("05550000000", Parent("Ali").GetProperty("father_telephone").GetString());
+        Assert.Equal("Zeynep", Parent("Murat").GetProperty("mother_name").GetString());
+
+        // A row edited again while its update is out is sent on the next save.
+        Screen.Type(form, 0, "mother_telephone", "05551111111");
+        Screen.Navigate(form, "btnSave");
+        Screen.Type(form, 0, "mother_name", "Hatice");
+        await Ui.Until(() => Parent("Ali").GetProperty("mother_telephone").GetString() == "05551111111", "the update");
+        await Task.Delay(500);
+        Screen.Navigate(form, "btnSave");
+        await Ui.Until(() => Parent("Ali").GetProperty("mother_name").GetString() == "Hatice", "the later update");
     });
 
     [Fact]
@@ -155,8 +193,12 @@ public class ScreenTests : IDisposable
         Screen.Type(form, 1, "name", "Kemal");
         Screen.Type(form, 1, "surname", "Aydın");
         Screen.Pick(form, 1, "branch", "Fizyoterapi");
+        var alerts = App.Alerts(main);
+        Screen.Navigate(form, "btnSave");
         Screen.Navigate(form, "btnSave");
         await Ui.Until(() => App.Alert(main).Contains("Öğretmen bilgileri başarıyla güncellendi"), "the save");
+        await Task.Delay(500);
+        Assert.DoesNotContain(alerts, a => a.Contains("başarısız") || a.Contains("kayıtlı"));
 
         var teachers = Data(gateway.Get($"{Service}/teacher/getTeachers?school_base_id={School}"));
         Assert.Equal("Yıldız", teachers.Single(t => t.GetProperty("name").GetString() == "Ayşe").GetProperty("surname").GetString());
@@ -206,12 +248,15 @@ public class ScreenTests : IDisposable
         Screen.Pick(form, 0, "vehicle_driver_base_id", Guid.Parse(driver.GetProperty("base_id").GetString()));
         Assert.Equal("Mehmet Kaya", Screen.Shown(form, 0, "vehicle_driver_base_id"));
         Screen.Navigate(form, "btnSaveVehicle");
+        Screen.Navigate(form, "btnSaveVehicle");
         await Ui.Until(() => App.Alert(main).Contains("Yeni servis araçları başarıyla kaydedildi"), "the save");
 
         var vehicle = Data(gateway.Get($"{Service}/vehicle/getVehicles?school_base_id={School}")).Single();
         Assert.Equal("34 ABC 123", vehicle.GetProperty("plate_number").GetString());
         Assert.Equal(DriverUserId, vehicle.GetProperty("vehicle_driver_base_id").GetString());
 
+        // An edit to a vehicle that is then deleted is not sent on the next save.
+        Screen.Type(form, 0, "plate_number", "34 ABC 124");
         var questions = new List<string>();
         using (Ui.AnswerMessageBoxes("Yes", questions))
         {
@@ -221,6 +266,9 @@ public class ScreenTests : IDisposable
         await Ui.Until(() => App.Alert(main).Contains("başarıyla silindi"), "the delete");
         Assert.Equal(new[] { "Silme Onayı" }, questions);
         Assert.Empty(Data(gateway.Get($"{Service}/vehicle/getVehicles?school_base_id={School}")));
+        Screen.Navigate(form, "btnSaveVehicle");
+        await Task.Delay(1000);
+        Assert.Contains("başarıyla silindi", App.Alert(main));
     });
 
     [Fact]
@@ -236,6 +284,7 @@ public class ScreenTests : IDisposable
         Screen.Pick(form, 0, "base_id", Guid.Parse(DriverUserId));
         Assert.Equal("Kaya", Screen.View(form).GetRowCellValue(0, "driver_surname"));
         Screen.Navigate(form, "btnSaveVehicleDriver");
+        Screen.Navigate(form, "btnSaveVehicleDriver");
         await Ui.Until(() => App.Alert(main).Contains("Yeni şoförler başarıyla kaydedildi"), "the save");
 
         var driver = Data(gateway.Get($"{Service}/vehicleDriver/getVehicleDrivers?school_base_id={School}")).Single();
@@ -243,6 +292,8 @@ public class ScreenTests : IDisposable
         Assert.Equal("Mehmet", driver.GetProperty("driver_name").GetString());
         Assert.Equal(code, driver.GetProperty("driver_code").GetInt32());
 
+        // An edit to a driver that is then deleted is not sent on the next save.
+        Screen.Type(form, 0, "driver_name", "Mehmet Ali");
         using (Ui.AnswerMessageBoxes("Yes", new List<string>()))
         {
             Screen.View(form).FocusedRowHandle = 0;
@@ -250,5 +301,8 @@ public class ScreenTests : IDisposable
         }
         await Ui.Until(() => App.Alert(main).Contains("başarıyla silindi"), "the delete");
         Assert.Empty(Data(gateway.Get($"{Service}/vehicleDriver/getVehicleDrivers?school_base_id={School}")));
+        Screen.Navigate(form, "btnSaveVehicleDriver");
+        await Task.Delay(1000);
+        Assert.Contains("başarıyla silindi", App.Alert(main));
     });
 }
