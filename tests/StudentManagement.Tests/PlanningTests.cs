@@ -9,7 +9,7 @@ using static StudentManagement.Tests.ScreenTests;
 namespace StudentManagement.Tests;
 
 /// <summary>
-/// Jobs 11 and 12, the lesson suggestion and the role permissions, with the rules they rest on.
+/// The lesson suggestion and the role permissions, with the rules they rest on.
 /// </summary>
 public class PlanningTests : IDisposable
 {

@@ -8,7 +8,7 @@ using static StudentManagement.Tests.ScreenTests;
 namespace StudentManagement.Tests;
 
 /// <summary>
-/// The rules, branches and error paths that the screens' jobs rest on.
+/// The rules, branches and error paths that the screens rest on.
 /// </summary>
 public class RuleTests : IDisposable
 {

@@ -18,7 +18,7 @@ using StudentManagement.Win.VehicleDriver;
 namespace StudentManagement.Tests;
 
 /// <summary>
-/// Jobs 3 to 12: each screen opened from the main window's menu and worked through its controls,
+/// Each screen opened from the main window's menu and worked through its controls,
 /// then checked against what the gateway holds.
 /// </summary>
 public class ScreenTests : IDisposable

@@ -5,7 +5,7 @@ using StudentManagement.Win.Services;
 namespace StudentManagement.Tests;
 
 /// <summary>
-/// Job 1 and 2: the program's own start, sign-in and main window.
+/// The program's own start, sign-in and main window.
 /// </summary>
 public class StartTests : IDisposable
 {
